@@ -99,7 +99,11 @@ namespace HartCalibration
             sp.Parity = Parity.Odd;
             sp.Handshake = Handshake.None;
             sp.StopBits = StopBits.One;
-            sp.ParityReplace = 0x00;
+            try
+            {
+                sp.ParityReplace = 0x00;
+            }
+            catch (NotImplementedException) { } // Mono
 
             sp.DataReceived += DataRecieved;
             PolAdress = polAdress;
@@ -108,6 +112,11 @@ namespace HartCalibration
             try
             {
                 sp.Open();
+                if (Type.GetType("Mono.Runtime") != null)
+                {
+                    // Mono never raises DataReceived: the waiting bytes are handed on from here.
+                    new Thread(PollRecieved) { IsBackground = true }.Start();
+                }
                 _queuTimer.Elapsed += QueuTimer_Elapsed;
                 _timerTimeOut.Elapsed += TimerTimeOut_Elapsed;
                 _queuTimer.Enabled = false;
@@ -445,6 +454,22 @@ namespace HartCalibration
             // recursively.
             if (sp.BytesToRead > 0)
                 this.DataRecieved(sender, e);
+        }
+
+        private void PollRecieved()
+        {
+            try
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0)
+                    {
+                        DataRecieved(sp, EventArgs.Empty);
+                    }
+                    Thread.Sleep(10);
+                }
+            }
+            catch (Exception) { } // the port was closed while it was read
         }
 
         /// <summary>
