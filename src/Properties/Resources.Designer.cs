@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Globalization;
 using System.Resources;
 
 namespace HartCalibration.Properties
@@ -9,35 +8,22 @@ namespace HartCalibration.Properties
     /// </summary>
     internal static class Resources
     {
-        private static ResourceManager resourceMan;
-
-        internal static ResourceManager ResourceManager
-        {
-            get
-            {
-                if (resourceMan == null)
-                {
-                    resourceMan = new ResourceManager("HartCalibration.Properties.Resources", typeof(Resources).Assembly);
-                }
-                return resourceMan;
-            }
-        }
-
-        internal static CultureInfo Culture { get; set; }
+        private static readonly ResourceManager resourceManager =
+            new ResourceManager("HartCalibration.Properties.Resources", typeof(Resources).Assembly);
 
         internal static Bitmap Down
         {
-            get { return (Bitmap)ResourceManager.GetObject("Down", Culture); }
+            get { return (Bitmap)resourceManager.GetObject("Down"); }
         }
 
         internal static Bitmap LoadParametrs
         {
-            get { return (Bitmap)ResourceManager.GetObject("LoadParametrs", Culture); }
+            get { return (Bitmap)resourceManager.GetObject("LoadParametrs"); }
         }
 
         internal static Bitmap LoadLibrary
         {
-            get { return (Bitmap)ResourceManager.GetObject("LoadLibrary", Culture); }
+            get { return (Bitmap)resourceManager.GetObject("LoadLibrary"); }
         }
     }
 }
