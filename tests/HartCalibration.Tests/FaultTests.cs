@@ -79,10 +79,7 @@ namespace HartCalibration.Tests
             using (var standIn = new StandIn(0, 6, 2))
             using (var window = new Window())
             {
-                var ports = window.Get<ComboBox>("comboBoxComPorts");
-                ports.DroppedDown = true;
-                ports.DroppedDown = false;
-                ports.SelectedItem = standIn.Port;
+                window.PickPort(standIn);
                 window.Click("buttonConnect");
                 Assert.True(window.Device.isOpen);
                 Window.WaitFor(() => !window.Device.isOpen, "the retries", 20);

@@ -96,12 +96,17 @@ namespace HartCalibration.Tests
             get { return Get<Device>("device"); }
         }
 
-        public void Connect(StandIn standIn, int address = 0)
+        public void PickPort(StandIn standIn)
         {
             var ports = Get<ComboBox>("comboBoxComPorts");
             ports.DroppedDown = true;
             ports.DroppedDown = false;
             ports.SelectedItem = standIn.Port;
+        }
+
+        public void Connect(StandIn standIn, int address = 0)
+        {
+            PickPort(standIn);
             Get<ComboBox>("comboBoxHartAdress").SelectedIndex = address;
             Click("buttonConnect");
             WaitFor(() => Get<TabPage>("tabPage2").Enabled, "the connection");
