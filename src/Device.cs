@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
 using Timer = System.Timers.Timer;
@@ -39,7 +40,7 @@ namespace HartCalibration
         
         /// <summary>
         /// Timer events run on thread-pool threads, while DataRecieved runs on the port's own
-        /// thread; both change currentMsg without a lock.
+        /// thread; the methods that change currentMsg and the queue are synchronized.
         /// </summary>
         private Timer _timerTimeOut = new Timer(700);
         private Timer _queuTimer = new Timer(10);
@@ -127,6 +128,7 @@ namespace HartCalibration
         /// Starts the next queued request only when nothing is awaiting a reply, so at most one
         /// request is outstanding.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         void QueuTimer_Elapsed(object sender, Timers.ElapsedEventArgs e)
         {
             // Uses the non-short-circuit &, so both conditions are evaluated on every tick.
@@ -139,6 +141,7 @@ namespace HartCalibration
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void AddMessage(HartMessageQueue hMessageQueue) 
         {
             if (hMessageQueue.Команда == 52)
@@ -156,6 +159,7 @@ namespace HartCalibration
         /// On timeout the request is resent while retries remain; the last failure drops it, and a
         /// failed command 0 also closes the port.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         void TimerTimeOut_Elapsed(object sender, Timers.ElapsedEventArgs e)
         {
             if (currentMsg != null)
@@ -274,9 +278,9 @@ namespace HartCalibration
                 }
                 if (msg.DState == DECODE_STATE.FRAME)
                 {
-                    // Only 0x86 is treated as long; 7 shifted bytes give 5 address bytes, command
-                    // and count. Short frames take 3 bytes: address, command and count.
-                    if (msg.Start == 0x86)
+                    // A start byte with the top bit set is long; 7 shifted bytes give 5 address
+                    // bytes, command and count. Short frames take 3 bytes: address, command and count.
+                    if ((msg.Start & 0x80) != 0)
                     {
                         if (msg.Adress == null)
                         {
@@ -314,16 +318,16 @@ namespace HartCalibration
                     }
                 }
                 rxBuf.hndld++;
-                // This wrap compares with > rather than >=; in practice the indexes are reset to
-                // zero after each complete frame.
-                if (rxBuf.hndld > rxBuf.buf.Length) rxBuf.hndld = 0;
+                // Both indexes wrap at the buffer length; they are also reset to zero after each
+                // complete frame.
+                if (rxBuf.hndld >= rxBuf.buf.Length) rxBuf.hndld = 0;
             }
             return false;
         }
         
         /// <summary>
-        /// Copies the decoded frame only if the checksums match, then clears the decoder state. On
-        /// a mismatch the state is kept and Data stays null in the caller.
+        /// Copies the decoded frame only if the checksums match; either way it clears the decoder
+        /// state. On a mismatch Data stays null in the caller.
         /// </summary>
         public bool GetMessage(ref HartMessage hMessage)
         {
@@ -352,6 +356,7 @@ namespace HartCalibration
                 _hDecodeMessage = new HART_DECODE_MESSAGE();
                 return true;
             }
+            _hDecodeMessage = new HART_DECODE_MESSAGE();
             return false;
         }
         /// <summary>
@@ -373,6 +378,7 @@ namespace HartCalibration
                 _timerTimeOut.Enabled = true;
             }
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ClearQueue() 
         {
             queueMessages.Clear();
@@ -400,22 +406,24 @@ namespace HartCalibration
                 Thread.Sleep(100);
             }
         }
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void DataRecieved(object sender, EventArgs e)
         {            
             SerialPort sp = (SerialPort)sender;
             for (int i = sp.BytesToRead; i != 0; i--)
             {
+                rxBuf.buf[rxBuf.rcvd++] = (byte)sp.ReadByte();
                 if (rxBuf.rcvd >= rxBuf.buf.Length)
                     rxBuf.rcvd = 0;
-                rxBuf.buf[rxBuf.rcvd++] = (byte)sp.ReadByte();
             }
             if (Recieve_DataProcess(ref _hDecodeMessage))
             {
-                _timerTimeOut.Enabled = false;
-                // Only a short-frame command 0 reply updates the long address.
-                if ((_hDecodeMessage.Command == 0) && (_hDecodeMessage.FType == FRAME_TYPE.SHORT))// паранойя))
+                // Only a short-frame command 0 reply with a matching checksum updates the long
+                // address.
+                if ((_hDecodeMessage.Command == 0) && (_hDecodeMessage.FType == FRAME_TYPE.SHORT) &&
+                    (_hDecodeMessage.CRC == _hDecodeMessage.CRCCalc))// паранойя))
                 {
-                    if (_hDecodeMessage.BCount >= 12)
+                    if (_hDecodeMessage.BCount >= 14)
                     {
                         // Data still includes the two status bytes here, so offsets are 2 greater
                         // than in the returned message; the mask keeps only the low 6 bits of the
@@ -431,16 +439,17 @@ namespace HartCalibration
                 GetMessage(ref hMsg);
                 if (hMsg.Data != null)
                 {
+                    _timerTimeOut.Enabled = false;
                     hMsg.Data = ReverseBytes((byte)hMsg.Data.Length, hMsg.Data);
                     if (currentMsg != null) 
                     {
                         hMsg.parametr = currentMsg.НомерПараметра;
                     }
                     recvdMessages.Enqueue(hMsg);
+                    currentMsg = null;              
                 }
-                // The request is cleared and the ring indexes are reset even when the checksum
-                // failed, so a bad reply is not retried.
-                currentMsg = null;              
+                // The ring indexes are reset even when the checksum failed; the request then
+                // stays current and is resent on the timeout.
                 rxBuf.rcvd = 0;
                 rxBuf.hndld = 0;
                 Callbacks.CallbackCommandsCount(queueMessages.Count);
@@ -491,7 +500,7 @@ namespace HartCalibration
             {
                 // Освобождение управляемых ресурсов
                 _timerTimeOut.Dispose();
-                // _queuTimer is not disposed here.
+                _queuTimer.Dispose();
                 sp.Dispose();
             }
         }

@@ -129,14 +129,14 @@ namespace HartCalibration
             // whole frame, including its checksum byte, has been taken.
             while (rxBuf.hndld != rxBuf.rcvd)
             {
-                if (msg.SC != 0)
+                if (msg.SC == 0)
                 {
                     if (CheckStart(msg.u8Start) != 0)
                     {
                         msg.SC = 1;
                     }
                 }
-                if (msg.SC != 0)
+                if (msg.SC == 0)
                 {
                     //newMsg
                     msg.preambule[2] = msg.preambule[1];
@@ -164,10 +164,13 @@ namespace HartCalibration
                             msg.u8CRC = rxBuf.buf[rxBuf.hndld];
                             msg.SC = 0;
                             msg.u8CRCc = GetCRC(ref msg);
-                            // Header byte counters are reset so the next frame starts counting its
-                            // address bytes from zero.
+                            // Header byte counters, data offset and start byte are reset so the
+                            // next frame starts from zero, and the checksum byte is consumed.
                             r_countL = 0;
                             r_countS = 0;
+                            msg.offs = 0;
+                            msg.u8Start = 0;
+                            rxBuf.hndld = (rxBuf.hndld + 1) % BUF_SIZE;
                             return true;
                         }
                 }
@@ -189,8 +192,9 @@ namespace HartCalibration
                     {
                         msg.SC = 2;
                     }
-                    else
-                    {
+                }
+                else if (msg.SC == 0x1)
+                {
                         msg.u8Adress[0] = msg.u8Command;
                         msg.u8Command = msg.u8BCount;
                         msg.u8BCount = rxBuf.buf[rxBuf.hndld];
@@ -200,7 +204,6 @@ namespace HartCalibration
                         {
                             msg.SC = 2;
                         }
-                    }
                 }
                 // Wraps the read index at BUF_SIZE to match the write index in DataRecieved.
                 rxBuf.hndld++;

@@ -121,11 +121,13 @@ namespace HartCalibration
         }
 
         /// <summary>
-        /// Copy constructor: copies ID, versions, tag, connection flag and parameter count, but not
-        /// board type or output type, which keep their default values (PRESSURE, Ma4_20).
+        /// Copy constructor: copies board type, output type, ID, versions, tag, connection flag and
+        /// parameter count.
         /// </summary>
         public HartDeviceInfo(HartDeviceInfo data)
         {
+            this.boardType = data.boardType;
+            this.sourceType = data.sourceType;
             this.deviceID = data.deviceID;
             this.softwareVer = data.softwareVer;
             this.hardwareVer = data.hardwareVer;

@@ -271,6 +271,7 @@ namespace HartCalibration
                 // version is the top five bits of byte 7.
                 case HART_READ_IDENTIFIER:
                 {
+                    if (data.Length < 12) break;
                     Array.Reverse(data);
                     InfoDevice.ВерсияЖелеза = (data[7]>>3);
                     InfoDevice.ВерсияПрограммы = data[6];
@@ -738,8 +739,8 @@ namespace HartCalibration
                     string[] str = File.ReadAllLines(_fileDataTypes, Encoding.GetEncoding(1251));
 
                     // The file holds pairs of lines: a type line, then its description. With an
-                    // odd number of lines, the last pair reads past the end.
-                    for (int i = 0; i < str.Length; i += 2)
+                    // odd number of lines, the last line has no pair and is skipped.
+                    for (int i = 0; i + 1 < str.Length; i += 2)
                     {
                         string name = str[i];
 
@@ -879,7 +880,7 @@ namespace HartCalibration
                 // while the currency manager is active.
                 var currencyManager = (CurrencyManager) BindingContext[dataGridViewParams.DataSource];
                 currencyManager.SuspendBinding();
-                for (int j = 0; j < dataGridViewParams.Rows.Count - 1; j++)
+                for (int j = 0; j < dataGridViewParams.Rows.Count; j++)
                 {
                     if (InfoParams[j].Отображать == false)
                     {
@@ -946,9 +947,10 @@ namespace HartCalibration
             }
             else
             {
-                // On disconnect the controls are reset first. The device is then cleared, closed,
-                // disposed and nulled, so later handlers that use device must not run until the
-                // next connect.
+                // On disconnect the controls are reset first and auto update is stopped. The device
+                // is then cleared, closed, disposed and nulled, so later handlers that use device
+                // must not run until the next connect.
+                checkBoxAutoUpdate.Checked = false;
                 tabPage2.Enabled = false;
                 buttonConnect.Text = "Подключить";
                 groupBoxInfoDevice.Enabled = false;

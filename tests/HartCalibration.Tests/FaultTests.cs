@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -55,22 +57,38 @@ namespace HartCalibration.Tests
             }
         }
 
+        /// <summary>
+        /// A command 0 reply with a wrong checksum is dropped and the request resent; the answer to
+        /// the resend comes after 600 bytes of line noise.
+        /// </summary>
         [Fact]
-        public void DeviceDropsAReplyWithAWrongChecksum()
+        public void DeviceResendsAfterAWrongChecksumAndKeepsDecoding()
         {
-            var reply = Path.GetTempFileName();
-            File.WriteAllBytes(reply, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x06, 0x80, 0, 2, 0, 0, 0x06 ^ 0x80 ^ 2 ^ 1 });
-            using (var peer = new StandIn("head -c 1 >/dev/null; cat " + reply + "; sleep 30"))
+            byte[] identity = { 0x06, 0x80, 0, 14, 0, 0, 254, 0x3E, 0x0A, 5, 5, 1, 6, 0x10, 0, 1, 0x23, 0x45 };
+            var bad = StandIn.ReplyFile(1, identity.Take(15).Concat(new byte[] { 0x77, 0x77, 0x77 }).ToArray());
+            var good = StandIn.ReplyFile(0, identity);
+            var noise = Path.GetTempFileName();
+            File.WriteAllBytes(noise, Enumerable.Repeat((byte)0xFF, 300).ToArray());
+            using (var peer = new StandIn("head -c 10 >/dev/null; cat " + bad + "; head -c 10 >/dev/null; cat " + noise +
+                                          "; sleep 0.1; cat " + noise + "; sleep 0.1; cat " + good + "; sleep 30"))
             using (var device = new Device(peer.Port, 0))
             using (var received = new AutoResetEvent(false))
             {
                 Callbacks.CallbackCommandsCount = count => { };
                 HartCallbacs.MessageRecievedEvent = () => received.Set();
                 device.FindDevice();
-                Assert.True(received.WaitOne(5000), "the reply was not decoded");
+                Assert.True(received.WaitOne(5000), "the bad reply was not decoded");
                 Assert.Empty(device.recvdMessages);
+                var uniqueAdress = typeof(Device).GetField("UniqueAdress", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal(new byte[5], uniqueAdress.GetValue(device));
+
+                Assert.True(received.WaitOne(5000), "no reply to the resent request");
+                Assert.Equal(new byte[] { 0x45, 0x23, 1, 0, 0x10, 6, 1, 5, 5, 0x0A, 0x3E, 254 }, device.recvdMessages.Dequeue().Data);
+                Assert.Equal(new byte[] { 0x3E, 0x0A, 1, 0x23, 0x45 }, uniqueAdress.GetValue(device));
             }
-            File.Delete(reply);
+            File.Delete(bad);
+            File.Delete(good);
+            File.Delete(noise);
         }
 
         [Fact]

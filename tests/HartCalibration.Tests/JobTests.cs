@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
@@ -29,10 +31,21 @@ namespace HartCalibration.Tests
         [Fact]
         public void J01_StartShowsTheTitledWindow()
         {
-            using (var window = new Window())
+            // A types file whose last line has no description line after it.
+            File.WriteAllLines("TypesData.txt", new[] { "U8 (0-255)*", "Байт", "FLOAT" }, Encoding.GetEncoding(1251));
+            MainForm.tableTypes = null;
+            try
             {
-                Assert.Equal("Hart Calibration Tool v1.0.0.0", window.Form.Text);
-                Assert.Equal("Настройка устройства", window.Get<TabControl>("tabControl1").SelectedTab.Text);
+                using (var window = new Window())
+                {
+                    Assert.Equal("Hart Calibration Tool v1.0.0.0", window.Form.Text);
+                    Assert.Equal("Настройка устройства", window.Get<TabControl>("tabControl1").SelectedTab.Text);
+                    Assert.Equal(255, MainForm.tableTypes.FindByKey("U8").MaxValue);
+                }
+            }
+            finally
+            {
+                File.Delete("TypesData.txt");
             }
         }
 
@@ -68,6 +81,18 @@ namespace HartCalibration.Tests
                 Assert.False(window.Get<Button>("btn_CalcAndWrite").Visible);
                 Assert.False(window.Get<Button>("buttonSetZero").Visible);
             }
+
+            // A command 0 reply too short for the identity: 12 bytes with the status.
+            var reply = StandIn.ReplyFile(0, 0x06, 0x80, 0, 12, 0, 0, 254, 0x3E, 0x0A, 5, 5, 1, 4, 0x10, 0, 1);
+            using (var peer = new StandIn("head -c 10 >/dev/null; cat " + reply + "; sleep 30"))
+            using (var window = new Window())
+            {
+                window.PickPort(peer);
+                window.Click("buttonConnect", true);
+                Assert.True(window.Device.isOpen);
+                Assert.Equal("Подключить", window["buttonConnect"]);
+            }
+            File.Delete(reply);
         }
 
         [Fact]
@@ -127,7 +152,8 @@ namespace HartCalibration.Tests
                 Assert.Equal(F3(40), window["textBoxPercent"]);
                 window.Click("buttonSet100");
                 Window.WaitFor(() => window["textBoxSorce"] == F3(20), "the next update", 8);
-                autoUpdate.Checked = false;
+                window.Click("buttonConnect");
+                Assert.False(window.Get<Timer>("timerAutoUpdate").Enabled);
             }
         }
 

@@ -43,6 +43,18 @@ namespace HartCalibration.Tests
             return started;
         }
 
+        /// <summary>
+        /// A temporary file with a reply frame: preambles, the given bytes, and their checksum plus
+        /// checksumError.
+        /// </summary>
+        public static string ReplyFile(int checksumError, params byte[] frame)
+        {
+            var file = Path.GetTempFileName();
+            var checksum = (byte)(frame.Aggregate(0, (crc, b) => crc ^ b) + checksumError);
+            File.WriteAllBytes(file, Enumerable.Repeat((byte)0xFF, 5).Concat(frame).Concat(new[] { checksum }).ToArray());
+            return file;
+        }
+
         public static string Root
         {
             get
