@@ -229,14 +229,14 @@ namespace HartCalibration
             Button btn = (Button) sender;
             // The button Tag chooses the fixed output level: 5..9 for 0, 25, 50, 75 and 100 %, and
             // 0 to release the fixed current.
-            var msg = new byte[] {HART_GET_ATTRIBYTES_COMMAND, Convert.ToByte(btn.Tag)};
+            var msg = new byte[] {DEVICE_PASSWORD, Convert.ToByte(btn.Tag)};
             device.AddMessage(new HartMessageQueue(1, 0, HART_SET_OUTPUT_VALUE, msg));
         }
 
         private void btnReadAdc(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
-            var msg = new byte[] { HART_GET_ATTRIBYTES_COMMAND, 0, 0, 0, 0 };
+            var msg = new byte[] { DEVICE_PASSWORD, 0, 0, 0, 0 };
             // Tag 1..5 names the text box that the HART_GET_ADC_DATA reply will fill.
             tboxAdcNum = Convert.ToByte(btn.Tag);
             device.AddMessage(new HartMessageQueue(1, 0, HART_GET_ADC_DATA, msg));
@@ -284,7 +284,7 @@ namespace HartCalibration
                     buttonConnect.Text = "Отключить";
                     //удаленное чтение типов датчиков 
                     byte[] par = new byte[1];
-                    par[0] = HART_GET_ATTRIBYTES_COMMAND;
+                    par[0] = DEVICE_PASSWORD;
 
                     // The board type is requested right after identification. Until its reply
                     // arrives, tabPage2 stays disabled and the sensor lists are not filled.
@@ -981,7 +981,7 @@ namespace HartCalibration
         private void deviceGetValueParametr(int parametr)
         {
             byte[] data = new byte[2];
-            data[0] = HART_GET_ATTRIBYTES_COMMAND;
+            data[0] = DEVICE_PASSWORD;
             data[1] = (byte) parametr;
 
             device.AddMessage(new HartMessageQueue(1, parametr, HART_GET_VALUE_PARAMETR, data));
@@ -995,7 +995,7 @@ namespace HartCalibration
             for(byte i = 0; i < countParams; i++)
             {
                 byte[] data = new byte[2];
-                data[0] = HART_GET_ATTRIBYTES_COMMAND;
+                data[0] = DEVICE_PASSWORD;
                 data[1] = i;
                 device.AddMessage(new HartMessageQueue(1, i, HART_GET_ATTRIBYTES_COMMAND, data));
             }
@@ -1097,7 +1097,7 @@ namespace HartCalibration
             for (byte i = 0; i < InfoDevice.КоличествоПараметров; i++)
             {
                 byte[] data = new byte[2];
-                data[0] = HART_GET_ATTRIBYTES_COMMAND;
+                data[0] = DEVICE_PASSWORD;
                 data[1] = i;
                 device.AddMessage(new HartMessageQueue(1, i, HART_GET_VALUE_PARAMETR, data));
             }
@@ -1137,9 +1137,9 @@ namespace HartCalibration
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
 
-                    // Payload: marker byte, row index, then the value bytes reordered by
+                    // Payload: password byte, row index, then the value bytes reordered by
                     // device.ReverseBytes.
-                    byte[] data = new byte[] { HART_GET_ATTRIBYTES_COMMAND, (byte)e.RowIndex };
+                    byte[] data = new byte[] { DEVICE_PASSWORD, (byte)e.RowIndex };
                     byte[] data2 = device.ReverseBytes((byte)dataValue.ToBytes().Length, dataValue.ToBytes());
                     data = (data.Concat(data2)).ToArray();
                     device.AddMessage(new HartMessageQueue(1, numberParam, HART_SET_VALUE_PARAMETR, data));
@@ -1181,7 +1181,7 @@ namespace HartCalibration
         private void btnGetRawValue_Click(object sender, EventArgs e)
         {
             byte[] data = new byte[3];
-            data[0] = HART_GET_ATTRIBYTES_COMMAND;
+            data[0] = DEVICE_PASSWORD;
             if (calibrationType == (byte)CALIBRATION_TYPE.NOTHING)
             {
                 MessageBox.Show(@"Выберите тип калибровки");
@@ -1225,7 +1225,7 @@ namespace HartCalibration
 
         private void buttonCheckCRC_Click(object sender, EventArgs e)
         {
-            byte[] data = new byte[1]; data[0] = HART_GET_ATTRIBYTES_COMMAND;
+            byte[] data = new byte[1]; data[0] = DEVICE_PASSWORD;
             device.AddMessage(new HartMessageQueue(1, 0, HART_GET_CRC, data));
         }
 
@@ -1543,7 +1543,7 @@ namespace HartCalibration
             {
                 var param = (byte)dataGridViewParams.CurrentRow.Index;
                 byte[] data = new byte[2];
-                data[0] = HART_GET_ATTRIBYTES_COMMAND;
+                data[0] = DEVICE_PASSWORD;
                 data[1] = param;
                 device.AddMessage(new HartMessageQueue(1, param, HART_GET_ATTRIBYTES_COMMAND, data));
             }
@@ -1552,14 +1552,14 @@ namespace HartCalibration
         private void buttonSetDefaultSource_Click(object sender, EventArgs e)
         {
             byte[] data = new byte[1];
-            data[0] = HART_GET_ATTRIBYTES_COMMAND;
+            data[0] = DEVICE_PASSWORD;
             device.AddMessage(new HartMessageQueue(1, 0, HART_SET_DEFAULT_SOURCE, data));
         }
 
         private void buttonCalibSource_Click(object sender, EventArgs e)
         {
             byte[] data = new byte[5];
-            data[0] = HART_GET_ATTRIBYTES_COMMAND;
+            data[0] = DEVICE_PASSWORD;
             try
             {
                 Array.Copy(BitConverter.GetBytes(Convert.ToSingle(textBoxRealSource.Text)), 0, data, 1, 4);
@@ -1581,7 +1581,7 @@ namespace HartCalibration
         {
             var msg = new byte[14];
             var tmpData = new byte[4];
-            msg[0] = HART_GET_ATTRIBYTES_COMMAND;
+            msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             try
             {
@@ -1613,7 +1613,7 @@ namespace HartCalibration
         {
             var msg = new byte[14];
             var tmpData = new byte[4];
-            msg[0] = HART_GET_ATTRIBYTES_COMMAND;
+            msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             // Offset 0 and gain 1 make the identity correction, in the same layout as
             // CalcAndWriteCorrection.
@@ -1625,7 +1625,7 @@ namespace HartCalibration
         private void btn_ReadRawTemp4_Click(object sender, EventArgs e)
         {
             var msg = new byte[3];
-            msg[0] = HART_GET_ATTRIBYTES_COMMAND;
+            msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             msg[2] = 99;
             device.AddMessage(new HartMessageQueue(1, 99, HART_GET_RAW_VALUE, msg));
@@ -1634,7 +1634,7 @@ namespace HartCalibration
         private void btn_ReadRawTemp20_Click(object sender, EventArgs e)
         {
             var msg = new byte[3];
-            msg[0] = HART_GET_ATTRIBYTES_COMMAND;
+            msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             msg[2] = 100;
             device.AddMessage(new HartMessageQueue(1, 100, HART_GET_RAW_VALUE, msg));
@@ -1712,7 +1712,7 @@ namespace HartCalibration
 
         private void toolStripButtonWrite2Factory_Click(object sender, EventArgs e)
         {
-            device.AddMessage(new HartMessageQueue(1, 0, HART_WRITE_2_FACTORY, new byte[]{HART_GET_ATTRIBYTES_COMMAND}));
+            device.AddMessage(new HartMessageQueue(1, 0, HART_WRITE_2_FACTORY, new byte[]{DEVICE_PASSWORD}));
         }
     }
 }
