@@ -1392,7 +1392,7 @@ namespace HartCalibration
                         // shows as мВ. Every other thermocouple type uses 32, shown as °C.
                         if ((typeSensor - 15) == 0)
                         {
-                            data[0] = HART_SET_PRIMARY_VALUE_MAXIMUM;
+                            data[0] = 36;
                         }
                         else
                         {
@@ -1403,7 +1403,7 @@ namespace HartCalibration
                     {
                         if ((typeSensor - 12) == 0)
                         {
-                            data[0] = HART_SET_PRIMARY_VALUE_MAXIMUM;
+                            data[0] = 36;
                         }
                         else
                         {
@@ -1420,7 +1420,7 @@ namespace HartCalibration
                         // goes with unit byte 37 (Ом). The other resistance types use 32 (°C).
                         if (typeSensor == 1)
                         {
-                            data[0] = HART_SET_PRIMARY_VALUE_MINIMUM;
+                            data[0] = 37;
                         }
                         else
                         {
@@ -1431,7 +1431,7 @@ namespace HartCalibration
                     {
                         if (typeSensor == 0)
                         {
-                            data[0] = HART_SET_PRIMARY_VALUE_MINIMUM;
+                            data[0] = 37;
                         }
                         else
                         {
@@ -1477,7 +1477,7 @@ namespace HartCalibration
         private void buttonSetMaxValue_Click(object sender, EventArgs e)
         {
             byte[] data = new byte[1];
-            device.AddMessage(new HartMessageQueue(1, 0, (byte)HART_SET_PRIMARY_VALUE_MAXIMUM, data));
+            device.AddMessage(new HartMessageQueue(1, 0, HART_SET_PRIMARY_VALUE_MAXIMUM, data));
         }
 
         private void buttonSetAssemblyNum_Click(object sender, EventArgs e)
