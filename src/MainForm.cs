@@ -260,10 +260,8 @@ namespace HartCalibration
                         Update(msg.Command, msg.parametr, msg.Data)));
             }
         }
-        public void Update(int command, int parametr, byte[] data_)
+        public void Update(int command, int parametr, byte[] data)
         {
-            var data = data_;
-
             switch (command)
             {
                 // The reply is reversed in place before the indexes are read. Example: after
@@ -342,7 +340,7 @@ namespace HartCalibration
                         // The row comes from the index inside the reply, not from the queued
                         // parametr number. An index at or above the count from
                         // HART_GET_NUMBER_PARAMETRS will throw.
-                        InfoParams[data2[1]].Изменяемый = (data2[0] == 0x02 ? true : false);
+                        InfoParams[data2[1]].Изменяемый = data2[0] == 0x02;
                         dataGridViewParams.Rows[data2[1]].DefaultCellStyle.BackColor = InfoParams[data2[1]].Изменяемый
                                                                                            ? Color.LightGreen
                                                                                            : Color.LightGray;
@@ -357,7 +355,7 @@ namespace HartCalibration
                         // A one-byte reply holds only the access flag, so the row is taken from
                         // the parametr number stored with the queued message.
                         oldProtocol = 1;
-                        InfoParams[parametr].Изменяемый = (data[0] == 0x02 ? true : false);
+                        InfoParams[parametr].Изменяемый = data[0] == 0x02;
                         dataGridViewParams.Rows[parametr].DefaultCellStyle.BackColor = InfoParams[parametr].Изменяемый
                                                                                            ? Color.LightGreen
                                                                                            : Color.LightGray;
@@ -810,11 +808,11 @@ namespace HartCalibration
         /// загрузка файла параметров
         /// </summary>
         /// <param name="file"></param>
-        private void LoadParamsFromFile(string @file)
+        private void LoadParamsFromFile(string file)
         {
-            if (File.Exists(@file))
+            if (File.Exists(file))
             {
-                string[] Text = File.ReadAllLines(@file, Encoding.GetEncoding(1251));
+                string[] Text = File.ReadAllLines(file, Encoding.GetEncoding(1251));
                 // Expected layout: line 0 is a title, line 1 is the parameter count, and then
                 // blocks that open with a line containing "**", followed by the index, the name,
                 // and the type with an optional " N" byte count.
@@ -1062,7 +1060,7 @@ namespace HartCalibration
 
                         e.Graphics.DrawString(e.RowIndex.ToString(),
                             e.CellStyle.Font, System.Drawing.Brushes.Crimson,
-                            (float)e.CellBounds.X + 2, (float)e.CellBounds.Y + 2, StringFormat.GenericDefault);
+                            e.CellBounds.X + 2, e.CellBounds.Y + 2, StringFormat.GenericDefault);
                         e.Handled = true;
                     }
                 }
@@ -1580,7 +1578,6 @@ namespace HartCalibration
         private void CalcAndWriteCorrection(object sender, EventArgs e)
         {
             var msg = new byte[14];
-            var tmpData = new byte[4];
             msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             try
@@ -1612,7 +1609,6 @@ namespace HartCalibration
         private void ResetCorrection(object sender, EventArgs e)
         {
             var msg = new byte[14];
-            var tmpData = new byte[4];
             msg[0] = DEVICE_PASSWORD;
             msg[1] = 5;
             // Offset 0 and gain 1 make the identity correction, in the same layout as
@@ -1646,7 +1642,6 @@ namespace HartCalibration
             {
                 var etalon = Convert.ToSingle(textBox_Etalon4.Text);
                 var raw = Convert.ToSingle(textBox_Raw4.Text);
-                var tmpData = new byte[4];
                 var msg = new byte[4 * 2];
 
                 // Each message carries eight bytes: the raw reading, then the reference value,
@@ -1673,7 +1668,6 @@ namespace HartCalibration
             {
                 var etalon_20 = Convert.ToSingle(textBox_Etalon20.Text);
                 var raw_20 = Convert.ToSingle(textBox_Raw20.Text);
-                var tmpData = new byte[4];
                 var msg = new byte[4 * 2];
                 var data = BitConverter.GetBytes(raw_20);
                 Array.Reverse(data);
