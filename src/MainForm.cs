@@ -34,7 +34,7 @@ namespace HartCalibration
         }
         #endregion
 
-        #region Father commands.
+        #region SENSOR_TYPES
 
         private readonly String[] THERMO_RESISTOR = {"Сопротивление","50М","100М","50П (1391)","100П (1391)","500П (1391)", "PT100 (1385)", "PT500 (1385)", "PT1000 (1391)", "Ni100 (1617)", "Ni500 (1617)", "Ni1000 (1617)"};
         private readonly String[] THERMO_RESISTOR2 = {"Сопротивление","50М","100М","50П (1391)","100П (1391)","500П (1391)","1000П (1391)", "PT50 (1385)", "PT100 (1385)", "PT500 (1385)", "PT1000 (1391)", "100Н (1617)", "500Н (1617)", "1000Н (1617)" };
@@ -46,7 +46,7 @@ namespace HartCalibration
         #endregion
 
         private int oldProtocol = 1;
-        #region GET_VARIBALE_TYPE
+        #region GET_VARIABLE_TYPE
         /// <summary>
         /// Maps a unit byte from the device to the label text. Unknown codes give an empty string.
         /// </summary>
@@ -348,7 +348,7 @@ namespace HartCalibration
                         InfoParams[data2[1]].Отображать = true;
                         InfoParams[data2[1]].ИмяПараметра = name;
                         InfoParams[data2[1]].Тип = GetVariableString(data2[2]);
-                        InfoParams[data2[1]].КоличествоБайт = GetValriableCount(data2[2]);
+                        InfoParams[data2[1]].КоличествоБайт = GetVariableCount(data2[2]);
                     }
                     else
                     {
@@ -540,22 +540,23 @@ namespace HartCalibration
                     break;
                 case HART_READ_DEVICE_INFO:
                     {
-                        // Offsets follow the reply layout used here: damping at byte 3, upper
-                        // value at 7, lower value at 11, and the transfer-function code at 16.
+                        // Offsets follow the reply layout used here: damping at byte 3, lower
+                        // range value at 7, upper range value at 11, and the transfer-function
+                        // code at 16.
                         // Floats are read in native little-endian order without reversal.
                         textBoxDempfer.Text = BitConverter.ToSingle(data, 3).ToString("F1");
                         textBoxMinValue.Text = BitConverter.ToSingle(data, 7).ToString("F3");
                         textBoxMaxValue.Text = BitConverter.ToSingle(data, 11).ToString("F3");
 
-                        byte pressUnits = data[16];
+                        byte transferFunction = data[16];
                         if (InfoDevice.Тип_Датчика == HartDeviceInfo.BOARD_TYPE.PRESSURE)
                         {
                             // Pressure transfer-function codes 0 and 1 are list indexes directly.
                             // 0xF0 and 0xF1 map to items 2 and 3. Any other code leaves the
                             // selection unchanged.
-                            if (pressUnits > 0x01)
+                            if (transferFunction > 0x01)
                             {
-                                switch (pressUnits)
+                                switch (transferFunction)
                                 {
                                     case 0xF0:
                                         comboBoxOutputType.SelectedIndex = 2;
@@ -568,14 +569,14 @@ namespace HartCalibration
                             }
                             else
                             {
-                                comboBoxOutputType.SelectedIndex = pressUnits;
+                                comboBoxOutputType.SelectedIndex = transferFunction;
                             }
                         }
                         else
                         {
                             // On temperature boards only 0 (rising) and 0xF0 (falling) are
                             // recognised, matching the two items added in HART_GET_BOARD_VALUE.
-                            switch (pressUnits)
+                            switch (transferFunction)
                             {
                                 case 0x00:
                                     comboBoxOutputType.SelectedIndex = 0;
@@ -654,7 +655,7 @@ namespace HartCalibration
         /// <summary>
         /// Type code to size in bytes. Codes 7 and any unknown code give 0.
         /// </summary>
-        private int GetValriableCount(byte type)
+        private int GetVariableCount(byte type)
         {
             int result = 0;
             switch (type)
