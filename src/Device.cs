@@ -243,7 +243,7 @@ namespace HartCalibration
                 {
                     msg.Start = rxBuf.buf[rxBuf.hndld];
                 }
-                if (msg.DState == HartCalibration.Device.DECODE_STATE.DATA)
+                if (msg.DState == DECODE_STATE.DATA)
                 {
                     // The data buffer is sized from the count byte on the first data byte and
                     // never resized later.
